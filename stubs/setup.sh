@@ -2,7 +2,7 @@
 # Puts what the program needs on this machine: Debian's packages, the stand-in sites (server on port 80,
 # /etc/hosts, sample media) and the stand-in downloaders on PATH. Sourced by start.sh and test.sh.
 stubs="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
-packages="mono-devel libmono-system-windows-forms4.0-cil xvfb xauth ffmpeg rtmpdump xdg-utils gcc libx11-dev libxfixes-dev xclip python3"
+packages="mono-devel libmono-system-windows-forms4.0-cil xvfb xauth ffmpeg rtmpdump xdg-utils gcc libx11-dev libxfixes-dev xsel openbox python3"
 if ! dpkg -s $packages >/dev/null 2>&1; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $packages >/dev/null || exit 1
 fi

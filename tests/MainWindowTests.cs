@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -40,6 +41,99 @@ namespace WELNERIX.Tests
                 App.Download(form, "http://www.ruutu.fi/ohjelmat/salatut-elamat/jakso-120");
                 Assert.Contains("Salatut elämät - 12.12.2014 - Kausi 14 - Jakso 120 - Uusi alku", App.Info(form));
                 Assert.Contains("Ronja saa yllättävän tarjouksen.", App.Info(form));
+            }
+        }
+    
+        [Fact]
+        public void PasteAndGoAndEnterStartTheDownload()
+        {
+            App.Fresh();
+            using (Form1 form = App.Start())
+            {
+                Clipboard.SetText("www.example.com/paste");
+                App.Get<Button>(form, "btnPasteDownload").PerformClick();
+                Assert.Equal("http://www.example.com/paste", App.Get<TextBox>(form, "txtAddress").Text);
+                Assert.Equal("Check the address.", App.Info(form).Trim());
+                App.Get<TextBox>(form, "txtAddress").Text = "http://www.ruutu.fi/ohjelmat/ei-videota";
+                App.Call(form, "txtAddress_KeyDown", null, new KeyEventArgs(Keys.Return));
+                Assert.Equal("Can't find any download links. Check the address.", App.Info(form).Trim());
+            }
+        }
+
+        [Fact]
+        public void CopiedAddressStartsItsDownloadWhileMonitoringIsOn()
+        {
+            App.Fresh();
+            App.Save("MonitorClipboardToggle", "True");
+            using (Form1 form = App.Start())
+            {
+                CheckBox monitor = App.Get<CheckBox>(form, "checkMonitorClip");
+                Assert.True(monitor.Visible);
+                monitor.Checked = false;
+                Assert.Equal("False", new Settings().LoadSetting("MonitorClipboard"));
+                Copy("http://www.ruutu.fi/ohjelmat/uutiset/2014-12-12");
+                App.WaitFor(() => false, 2);
+                Assert.Equal("", App.Get<TextBox>(form, "txtAddress").Text);
+                monitor.Checked = true;
+                Copy("http://www.ruutu.fi/ohjelmat/salatut-elamat/jakso-120");
+                Assert.True(App.WaitFor(() => App.Info(form).Contains("Uusi alku"), 10));
+                Assert.Equal("http://www.ruutu.fi/ohjelmat/salatut-elamat/jakso-120", App.Get<TextBox>(form, "txtAddress").Text);
+            }
+        }
+
+        [Fact]
+        public void HeaderLinksOpenTheSiteInTheBrowser()
+        {
+            App.Fresh();
+            string log = Path.Combine(Path.GetTempPath(), "flickfetch-browser.log");
+            string browser = Path.Combine(Path.GetTempPath(), "flickfetch-browser.sh");
+            File.Delete(log);
+            File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" >> " + log + "\n");
+            Process.Start("chmod", "+x " + browser).WaitForExit();
+            System.Environment.SetEnvironmentVariable("BROWSER", browser);
+            using (Form1 form = App.Start())
+            {
+                App.Call(form, "linkKatsomo_LinkClicked", null, null);
+                Assert.True(App.WaitFor(() => File.Exists(log), 10));
+                Assert.Equal("http://www.katsomo.fi", File.ReadAllText(log).Trim());
+            }
+        }
+
+        [Fact]
+        public void TrayIconMinimizesRestoresAndClosesSavingThePosition()
+        {
+            App.Fresh();
+            App.Save("TrayIcon", "True");
+            App.Save("MinimizeToTray", "True");
+            App.Save("RememberWindow", "True");
+            using (Form1 form = App.Start())
+            {
+                Assert.True(App.Get<NotifyIcon>(form, "notifyIcon1").Visible);
+                App.WaitFor(() => false, 1);
+                form.WindowState = FormWindowState.Minimized;
+                Assert.True(App.WaitFor(() => !form.ShowInTaskbar, 5));
+                App.Call(form, "notifyIcon1_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
+                Assert.True(form.ShowInTaskbar);
+                form.Location = new System.Drawing.Point(40, 30);
+                App.Call(form, "notifyIcon1_MouseClick", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+                Assert.False(form.Visible);
+            }
+            Assert.Equal("40", new Settings().LoadSetting("WinX"));
+            Assert.Equal("30", new Settings().LoadSetting("WinY"));
+        }
+
+        //Copies the text from another program, as a user does in the browser.
+        static void Copy(string text)
+        {
+            ProcessStartInfo si = new ProcessStartInfo("xsel", "--clipboard --input");
+            si.UseShellExecute = false;
+            si.RedirectStandardInput = true;
+            using (Process xsel = Process.Start(si))
+            {
+                xsel.StandardInput.Write(text);
+                xsel.StandardInput.Close();
+                xsel.WaitForExit();
             }
         }
     }
