@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -52,6 +53,22 @@ namespace WELNERIX.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        //Puts a cmd.exe first on PATH that notes its command line, then hands on to the stand-in.
+        public static string RecordCmd()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "flickfetch-cmd");
+            string log = Path.Combine(dir, "cmd.log");
+            string path = Environment.GetEnvironmentVariable("PATH");
+            string next = path.Split(':').Select(d => Path.Combine(d, "cmd.exe")).First(File.Exists);
+            Directory.CreateDirectory(dir);
+            File.Delete(log);
+            File.WriteAllText(Path.Combine(dir, "cmd.exe"), "#!/bin/sh\necho \"$*\" > " + log + "\nexec " + next + " \"$@\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(dir, "cmd.exe")).WaitForExit();
+            if (!path.StartsWith(dir))
+                Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            return log;
         }
 
         public static T Get<T>(object form, string name)
