@@ -961,7 +961,7 @@ namespace WELNERIX
 
         void areenaCancel()
         {
-            btnGetInfo.Text = "Download";
+            btnGetInfo.Text = setLang == "Suomi" ? "Lataa" : "Download";
             timerAreenaSearch.Stop();
             timerAreenaCurrentSearch.Stop();
             textBox1.Text = "";
@@ -1031,7 +1031,7 @@ namespace WELNERIX
         #region DownloadAbout buttons
         void btnGetInfo_Click(object sender, EventArgs e)
         {
-            if (btnGetInfo.Text == "Cancel")
+            if (btnGetInfo.Text == "Cancel" || btnGetInfo.Text == "Peruuta")
             {
                 firefoxClose();
                 areenaCancel();
