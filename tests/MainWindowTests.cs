@@ -21,6 +21,21 @@ namespace WELNERIX.Tests
         }
 
         [Fact]
+        public void WithoutSavedLanguageTheInstalledCultureChoosesAndIsSaved()
+        {
+            App.Fresh();
+            string config = Path.Combine(App.Folder, "FlickFetch.exe.config");
+            File.WriteAllText(config, File.ReadAllText(config).Replace("<add key=\"Language\" value=\"English\" />", ""));
+            Assert.Equal("", new Settings().LoadSetting("Language"));
+            bool finnish = System.Globalization.CultureInfo.InstalledUICulture.TwoLetterISOLanguageName == "fi";
+            using (Form1 form = App.Start())
+            {
+                Assert.Equal(finnish ? "Lataa" : "Download", App.Get<Button>(form, "btnGetInfo").Text);
+                Assert.Equal(finnish ? "Suomi" : "English", new Settings().LoadSetting("Language"));
+            }
+        }
+
+        [Fact]
         public void UnknownAddressAsksToCheckIt()
         {
             App.Fresh();

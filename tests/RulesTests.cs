@@ -105,5 +105,36 @@ namespace WELNERIX.Tests
             Assert.Equal("13.12.2014", name["Date"]);
             Assert.Equal("Jakso 5", name["Title"]);
         }
+
+        [Fact]
+        public void AreenaManifestAddressIsTheKeyAfterTheCachedBody()
+        {
+            string manifest = page("areena.kokeile.yle.fi/media/1-2345/manifest.f4m");
+            string entry = Path.GetTempFileName();
+            File.WriteAllText(entry, manifest + "\0\0\0\0a,:http://areena.kokeile.yle.fi/media/1-2345/manifest.f4m\0\0\0\x01\x2c");
+            Assert.Equal("http://areena.kokeile.yle.fi/media/1-2345/manifest.f4m", GetLink.AreenaManifest(entry));
+            File.WriteAllText(entry, manifest);
+            Assert.Equal("CantFind", Assert.Throws<Exception>(() => GetLink.AreenaManifest(entry)).Message);
+            File.Delete(entry);
+        }
+
+        [Fact]
+        public void AreenaNamesAndSubtitlesFromBothPageShapes()
+        {
+            string betaPage = page("areena.kokeile.yle.fi/tv/ohjelma/1-2345/index.html");
+            Dictionary<string, string> name = GetLink.AreenaProgName(betaPage);
+            Assert.Equal("Pasila", name["Program"]);
+            Assert.Equal("10.12.2014", name["Date"]);
+            Assert.Equal("Joulupukin arvoitus", name["Title"]);
+            Assert.Equal("Pasilan poliisit selvittävät, kuka vei joulupukin reen.", name["Desc"]);
+            Assert.Equal("http://areena.yle.fi/static/mk/subtitles/1-2345.fin.srt", GetLink.AreenaCurrentSubtitleFile(betaPage));
+            string currentPage = page("areena.yle.fi/tv/1-6789/index.html");
+            name = GetLink.AreenaCurrentProgName(currentPage);
+            Assert.Equal("Ylen aamu", name["Program"]);
+            Assert.Equal("Aamun vieraana Joulupukki", name["Title"]);
+            Assert.Equal("Joulupukki kertoo, miten lahjat ehtivät perille.", name["Desc"]);
+            Assert.Equal("http://areena.yle.fi/tekstitykset/1-6789.fin.srt", GetLink.AreenaCurrentSubtitleFile(currentPage));
+            Assert.Equal("", GetLink.AreenaCurrentSubtitleFile(page("areena.kokeile.yle.fi/tv/ohjelma/1-2346/index.html")));
+        }
     }
 }
