@@ -85,6 +85,8 @@ namespace WELNERIX.Tests
         public void KatsomoTakesDescriptionFromDesktopPageAndLinkFromMobilePage()
         {
             string videos = App.Fresh();
+            App.Save("TrayIcon", "True");
+            App.Save("Balloon", "True");
             using (Form1 form = App.Start())
             {
                 App.Download(form, "http://www.katsomo.fi/ohjelmat/putous/jakso-5");
