@@ -48,18 +48,6 @@ namespace WELNERIX.Tests
         }
 
         [Fact]
-        public void RuutuEpisodeShowsNameAndDescription()
-        {
-            string videos = App.Fresh();
-            using (Form1 form = App.Start())
-            {
-                App.Download(form, "http://www.ruutu.fi/ohjelmat/salatut-elamat/jakso-120");
-                Assert.Contains("Salatut elämät - 12.12.2014 - Kausi 14 - Jakso 120 - Uusi alku", App.Info(form));
-                Assert.Contains("Ronja saa yllättävän tarjouksen.", App.Info(form));
-            }
-        }
-    
-        [Fact]
         public void PasteAndGoAndEnterStartTheDownload()
         {
             App.Fresh();
