@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds and starts FlickFetch under Mono, with the stand-ins from stubs/ (under Xvfb when there is no display).
 cd "$(dirname "$0")" && source stubs/setup.sh || exit 1
-dotnet build src -v q -nologo >/dev/null || dotnet build src || exit 1
+dotnet build src -v q -nologo || exit 1
 export BROWSER="${BROWSER:-echo}"
 cd src/bin/Debug/net48
 if [ -z "$DISPLAY" ]; then

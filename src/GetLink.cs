@@ -68,13 +68,9 @@ namespace WELNERIX
 
         public static Dictionary<string, string> RuutuProgName(string page)
         {
-            Dictionary<string, string> name = new Dictionary<string, string>();
-            name["Program"] = field(page, "program");
-            name["Date"] = field(page, "date");
+            Dictionary<string, string> name = AreenaCurrentProgName(page);
             name["Season"] = field(page, "season");
             name["Episode"] = field(page, "episode");
-            name["Title"] = field(page, "title");
-            name["Desc"] = field(page, "description");
             return name;
         }
 
@@ -130,7 +126,7 @@ namespace WELNERIX
             return name;
         }
 
-        //Programme details in the Areena page.
+        //Programme details in the Areena page, shaped as the Ruutu and Katsomo mobile pages.
         public static Dictionary<string, string> AreenaCurrentProgName(string page)
         {
             Dictionary<string, string> name = KatsomoProgName(page);

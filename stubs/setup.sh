@@ -11,7 +11,7 @@ for host in www.ruutu.fi www.katsomo.fi areena.yle.fi areena.kokeile.yle.fi; do
 done
 "$stubs/sites/make-media.sh" || exit 1
 if ! python3 -c 'import socket; socket.create_connection(("127.0.0.1", 80), 1)' 2>/dev/null; then
-  (cd / && setsid python3 "$stubs/sites/server.py" >/dev/null 2>&1 &)
+  setsid python3 "$stubs/sites/server.py" </dev/null >/dev/null 2>&1 &
   sleep 1
 fi
 export PATH="$stubs/bin:$PATH" MONO_IOMAP=all

@@ -3,7 +3,6 @@
 # Serves the sample pages and media in this folder, one folder a host, on port 80 of this machine;
 # /etc/hosts points the hosts here. A page's mobile version (index.mobile.html) goes to a mobile user agent.
 import os
-import sys
 from http.server import ThreadingHTTPServer, SimpleHTTPRequestHandler
 
 ROOT = os.path.dirname(os.path.abspath(__file__))
@@ -26,4 +25,4 @@ class Handler(SimpleHTTPRequestHandler):
 
 
 if __name__ == '__main__':
-    ThreadingHTTPServer(('127.0.0.1', int(sys.argv[1]) if len(sys.argv) > 1 else 80), Handler).serve_forever()
+    ThreadingHTTPServer(('127.0.0.1', 80), Handler).serve_forever()
