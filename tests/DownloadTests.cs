@@ -43,10 +43,12 @@ namespace WELNERIX.Tests
             }
             App.Save("RuutuHDSDump", "False");
             App.Save("RuutuRTMPDump", "True");
+            File.Delete(name + ".flv");
             using (Form1 form = App.Start())
             {
                 App.Download(form, episode);
                 Assert.Equal("rtmpdump.exe --rtmp \"rtmp://www.ruutu.fi/vod/salatut-elamat-120\" --flv \"" + name + ".flv\" --live", App.Command(form));
+                Assert.True(saved(name + ".flv"));
             }
         }
 
@@ -93,6 +95,7 @@ namespace WELNERIX.Tests
                 Assert.StartsWith("Putous - 13.12.2014 - Jakso 5", App.Info(form));
                 Assert.Equal("Putouksen viides jakso: sketsihahmot kisaavat jatkopaikoista.", File.ReadAllText(name + ".txt"));
                 Assert.Equal("ffmpeg.exe -rtsp_transport tcp -i \"rtsp://www.katsomo.fi/vod/putous-5.mp4\" -vcodec libx264 -acodec copy \"" + name + ".ts\"", App.Command(form));
+                Assert.True(saved(name + ".ts"));
             }
         }
 
