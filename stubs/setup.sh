@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Puts what the program needs on this machine: Debian's packages, the stand-in sites (servers on ports 80, 554 and 1935,
-# /etc/hosts, sample media) and the stand-in downloaders on PATH. Sourced by start.sh and test.sh.
+# Puts what the program needs on this machine: Debian's packages, the stand-in sites (servers on ports 80,
+# 554 and 1935, /etc/hosts, sample media) and the stand-in downloaders on PATH. Sourced by start.sh and test.sh.
 stubs="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
 packages="mono-devel libmono-system-windows-forms4.0-cil xvfb xauth ffmpeg rtmpdump xdg-utils gcc libx11-dev libxfixes-dev xsel openbox python3 python3-gi gir1.2-gst-rtsp-server-1.0 gstreamer1.0-plugins-good gstreamer1.0-plugins-bad"
 if ! dpkg -s $packages >/dev/null 2>&1; then
