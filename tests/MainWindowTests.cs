@@ -113,8 +113,12 @@ namespace WELNERIX.Tests
             {
                 Assert.True(App.Get<NotifyIcon>(form, "notifyIcon1").Visible);
                 App.WaitFor(() => false, 1);
+                //Runs after Form1_Resize and notes what it did then: under Mono the window made again
+                //for the taskbar change can report Normal before it is minimized, which undoes it.
+                bool hidden = false;
+                form.Resize += (s, e) => hidden |= !form.ShowInTaskbar;
                 form.WindowState = FormWindowState.Minimized;
-                Assert.True(App.WaitFor(() => !form.ShowInTaskbar, 5));
+                Assert.True(App.WaitFor(() => hidden, 5));
                 App.Call(form, "notifyIcon1_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Assert.Equal(FormWindowState.Normal, form.WindowState);
                 Assert.True(form.ShowInTaskbar);
