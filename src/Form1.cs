@@ -90,8 +90,12 @@ namespace WELNERIX
 
         [DllImport("User32.dll", CharSet = CharSet.Auto)]
         public static extern bool ChangeClipboardChain(IntPtr hWndRemove, IntPtr hWndNewNext);
+
+        [DllImport("User32.dll", CharSet = CharSet.Auto)]
+        public static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
         IntPtr _clipboardViewerNext;
         const int WM_DRAWCLIPBOARD = 0x0308;
+        const int WM_CHANGECBCHAIN = 0x030D;
 
         public Form1()
         {
@@ -317,7 +321,7 @@ namespace WELNERIX
                 service = "";
 
 
-            if (txtAddress.Text.IndexOf("http://") != 0 && txtAddress.TextLength > 0)
+            if (txtAddress.Text.IndexOf("http://") != 0 && txtAddress.Text.IndexOf("https://") != 0 && txtAddress.TextLength > 0)
             {
                 txtAddress.Text = "http://" + txtAddress.Text;
                 txtAddress.SelectionStart = txtAddress.Text.Length;
@@ -593,6 +597,7 @@ namespace WELNERIX
                     progName = Path.Combine(setFolder, progName);
                 if (progname["Desc"] != null) saveDescription(progname["Desc"]);
 
+                subName = "";
                 if (setSubtitles && searchSubFound)
                 {
                     string subtitleFileString = File.ReadAllText(searchSubFile);
@@ -710,6 +715,7 @@ namespace WELNERIX
                     progName = Path.Combine(setFolder, progName);
                 if (progname["Desc"] != null) saveDescription(progname["Desc"]);
 
+                subName = "";
                 if (setSubtitles)
                 {  
                     subName = GetLink.AreenaCurrentSubtitleFile(pageAddress);
@@ -979,7 +985,7 @@ namespace WELNERIX
                     if (proc.MainModule.FileName.IndexOf(appDir) != -1)
                     {
                         proc.CloseMainWindow();
-                        proc.WaitForExit();
+                        proc.WaitForExit(5000);
                         proc.Dispose();
                     }
                 }
@@ -1015,8 +1021,16 @@ namespace WELNERIX
                 }
                 else if (iData.GetDataPresent(DataFormats.Bitmap))
                 {
-                    Bitmap clip = (Bitmap)iData.GetData(DataFormats.Bitmap);
+                    using (Bitmap clip = (Bitmap)iData.GetData(DataFormats.Bitmap)) { }
                 }
+                SendMessage(_clipboardViewerNext, m.Msg, m.WParam, m.LParam);
+            }
+            else if (m.Msg == WM_CHANGECBCHAIN)
+            {
+                if (m.WParam == _clipboardViewerNext)
+                    _clipboardViewerNext = m.LParam;
+                else
+                    SendMessage(_clipboardViewerNext, m.Msg, m.WParam, m.LParam);
             }
         }
         //Buttons, text boxes etc. code blow.

@@ -101,11 +101,13 @@ namespace WELNERIX.Tests
             App.Save("AreenaWaitSub", "1");
             using (Form1 form = start())
             {
+                App.Download(form, beta);
+                Assert.True(downloaded(form));
                 App.Download(form, "http://areena.kokeile.yle.fi/tv/ohjelma/1-2346");
                 Assert.True(App.WaitFor(() => App.Info(form).Contains("Video found, waiting for subtitle..."), 20));
                 Assert.True(downloaded(form));
                 Assert.Contains("--outfile \"" + Path.Combine(videos, "Pasila - 17.12.2014") + ".flv\"", App.Command(form));
-                Assert.Empty(Directory.GetFiles(videos, "*.srt"));
+                Assert.False(File.Exists(Path.Combine(videos, "Pasila - 17.12.2014.srt")));
             }
         }
 

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
@@ -44,6 +46,8 @@ namespace WELNERIX.Tests
                 App.Download(form, "www.example.com/video");
                 Assert.Equal("http://www.example.com/video", App.Get<TextBox>(form, "txtAddress").Text);
                 Assert.Equal("Check the address.", App.Info(form).Trim());
+                App.Download(form, "https://www.example.com/video");
+                Assert.Equal("https://www.example.com/video", App.Get<TextBox>(form, "txtAddress").Text);
             }
         }
 
@@ -81,6 +85,26 @@ namespace WELNERIX.Tests
                 Copy("http://www.ruutu.fi/ohjelmat/salatut-elamat/jakso-120");
                 Assert.True(App.WaitFor(() => App.Info(form).Contains("Uusi alku"), 10));
                 Assert.Equal("http://www.ruutu.fi/ohjelmat/salatut-elamat/jakso-120", App.Get<TextBox>(form, "txtAddress").Text);
+                //The next viewer in the clipboard chain hears of each copy and of the chain's changes.
+                using (Viewer next = new Viewer())
+                {
+                    App.Call(form, "WndProc", Message.Create(form.Handle, 0x030D, IntPtr.Zero, next.Handle));
+                    Copy("FlickFetch");
+                    Assert.True(App.WaitFor(() => next.Heard.Contains(0x0308), 10));
+                    App.Call(form, "WndProc", Message.Create(form.Handle, 0x030D, (IntPtr)1, IntPtr.Zero));
+                    Assert.True(App.WaitFor(() => next.Heard.Contains(0x030D), 10));
+                }
+            }
+        }
+
+        class Viewer : Form
+        {
+            public List<int> Heard = new List<int>();
+
+            protected override void WndProc(ref Message m)
+            {
+                Heard.Add(m.Msg);
+                base.WndProc(ref m);
             }
         }
 
