@@ -22,7 +22,7 @@ namespace WELNERIX
         string progName;
         string service;
         string subName;
-        Dictionary<string, string> progname;
+        Dictionary<string, string> progInfo;
         string clip, clipOld;
         //variables set by settings
         string setLang;
@@ -287,8 +287,7 @@ namespace WELNERIX
 
         string cleanFileName(string fileName)
         {
-            string carString = System.IO.Path.GetInvalidFileNameChars().Aggregate(fileName, (current, c) => current.Replace(c.ToString(), "-"));
-            return carString;
+            return System.IO.Path.GetInvalidFileNameChars().Aggregate(fileName, (current, c) => current.Replace(c.ToString(), "-"));
         }
 
         //Add new line in the web page information section.
@@ -333,39 +332,39 @@ namespace WELNERIX
             {
                 if (service == "ruutu")
                 {
-                    string setString = null;
+                    string downloader = null;
                     if (this.setRuutuFfmpeg)
-                        setString = "ffmpeg";
+                        downloader = "ffmpeg";
                     if (this.setRuutuHdsdump)
-                        setString = "hdsdump";
+                        downloader = "hdsdump";
                     if (this.setRuutuRtmpdump)
-                        setString = "rtmpdump";
+                        downloader = "rtmpdump";
                     addLine("Searching...", "Etsitään...");
                     #region Web page downloading and parsing
                     pageDownloader.Headers.Add(HttpRequestHeader.ContentType, "text/html; charset=UTF-8");
                     pageDownloader.Headers.Add("user-agent", "Mozilla/5.0 (Linux; Android 4.0.4; Galaxy Nexus Build/IMM76B) AppleWebKit/535.19 (KHTML, like Gecko) Chrome/18.0.1025.133 Mobile Safari/535.19");
-                    string pageAddress;
-                    pageAddress = pageDownloader.DownloadString(txtAddress.Text);
-                    link1 = GetLink.RuutuAddress1(pageAddress);
-                    string firstm3u8Address;
-                    firstm3u8Address = pageDownloader.DownloadString(link1);
-                    link2 = GetLink.RuutuAddress2(firstm3u8Address, setString);
-                    progname = GetLink.RuutuProgName(pageAddress);
+                    string page;
+                    page = pageDownloader.DownloadString(txtAddress.Text);
+                    link1 = GetLink.RuutuAddress1(page);
+                    string playlist;
+                    playlist = pageDownloader.DownloadString(link1);
+                    link2 = GetLink.RuutuAddress2(playlist, downloader);
+                    progInfo = GetLink.RuutuProgName(page);
                     progName = setRuutuNameString;
-                    if (progname["Season"] == null) progName = GetLink.RemoveTag(progName, "%season%");
-                    if (progname["Episode"] == null) progName = GetLink.RemoveTag(progName, "%episode%");
-                    if (progname["Title"] == null) progName = GetLink.RemoveTag(progName, "%title%");
-                    progName = cleanFileName(progName.Replace("%program%", progname["Program"]).Replace("%date%", progname["Date"])
-                        .Replace("%season%", progname["Season"]).Replace("%episode%", progname["Episode"]).Replace("%title%", progname["Title"]));
+                    if (progInfo["Season"] == null) progName = GetLink.RemoveTag(progName, "%season%");
+                    if (progInfo["Episode"] == null) progName = GetLink.RemoveTag(progName, "%episode%");
+                    if (progInfo["Title"] == null) progName = GetLink.RemoveTag(progName, "%title%");
+                    progName = cleanFileName(progName.Replace("%program%", progInfo["Program"]).Replace("%date%", progInfo["Date"])
+                        .Replace("%season%", progInfo["Season"]).Replace("%episode%", progInfo["Episode"]).Replace("%title%", progInfo["Title"]));
                     textBox1.Text = textBox2.Text = "";
                     addLine(progName, progName);
                     if (Directory.Exists(setFolder))
                         progName = Path.Combine(setFolder, progName);
-                    if (progname["Desc"] != null)
+                    if (progInfo["Desc"] != null)
                     {
-                        saveDescription(progname["Desc"]);
+                        saveDescription(progInfo["Desc"]);
                         addLine("", "");
-                        addLine(progname["Desc"], progname["Desc"]);
+                        addLine(progInfo["Desc"], progInfo["Desc"]);
                     }
                     #endregion
                     #region File downloading
@@ -377,18 +376,18 @@ namespace WELNERIX
                     addLine("Searching...", "Etsitään...");
                     #region Web page downloading and parsing
                     pageDownloader.Headers.Add("user-agent", "Mozilla/5.0 (Windows NT 6.1; WOW64; rv:33.0) Gecko/20100101 Firefox/33.0");
-                    string tempAddress;
-                    tempAddress = pageDownloader.DownloadString(txtAddress.Text);
+                    string page;
+                    page = pageDownloader.DownloadString(txtAddress.Text);
                     string progDesc;
-                    progDesc = GetLink.KatsomoProgDesc(tempAddress);
+                    progDesc = GetLink.KatsomoProgDesc(page);
                     pageDownloader.Headers.Add(HttpRequestHeader.ContentType, "text/html; charset=UTF-8");
                     pageDownloader.Headers.Add("user-agent", "Mozilla/5.0 (Linux; Android 4.0.4; Galaxy Nexus Build/IMM76B) AppleWebKit/535.19 (KHTML, like Gecko) Chrome/18.0.1025.133 Mobile Safari/535.19");
-                    tempAddress = pageDownloader.DownloadString(txtAddress.Text);
-                    link1 = GetLink.KatsomoAddress(tempAddress);
-                    progname = GetLink.KatsomoProgName(tempAddress);
+                    page = pageDownloader.DownloadString(txtAddress.Text);
+                    link1 = GetLink.KatsomoAddress(page);
+                    progInfo = GetLink.KatsomoProgName(page);
                     progName = setKatsomoNameString;
-                    if (progname["Title"] == null) progName = GetLink.RemoveTag(progName, "%title%");
-                    progName = cleanFileName(progName.Replace("%program%", progname["Program"]).Replace("%date%", progname["Date"]).Replace("%title%", progname["Title"]));
+                    if (progInfo["Title"] == null) progName = GetLink.RemoveTag(progName, "%title%");
+                    progName = cleanFileName(progName.Replace("%program%", progInfo["Program"]).Replace("%date%", progInfo["Date"]).Replace("%title%", progInfo["Title"]));
                     textBox1.Text = textBox2.Text = "";
                     addLine(progName, progName);
                     if (Directory.Exists(setFolder))
@@ -587,15 +586,15 @@ namespace WELNERIX
 
                 pageDownloader.Headers.Add(HttpRequestHeader.ContentType, "text/html; charset=UTF-8");
                 pageDownloader.Headers.Add("user-agent", "Mozilla/5.0 (Linux; Android 4.0.4; Galaxy Nexus Build/IMM76B) AppleWebKit/535.19 (KHTML, like Gecko) Chrome/18.0.1025.133 Mobile Safari/535.19");
-                string pageAddress;
-                pageAddress = pageDownloader.DownloadString(txtAddress.Text);
-                progname = GetLink.AreenaProgName(pageAddress);
+                string page;
+                page = pageDownloader.DownloadString(txtAddress.Text);
+                progInfo = GetLink.AreenaProgName(page);
                 progName = setAreenaNameString;
-                if (progname["Title"] == null || progname["Title"] == "") progName = GetLink.RemoveTag(progName, "%title%");
-                progName = cleanFileName(progName.Replace("%program%", progname["Program"]).Replace("%date%", progname["Date"]).Replace("%title%", progname["Title"]));
+                if (progInfo["Title"] == null || progInfo["Title"] == "") progName = GetLink.RemoveTag(progName, "%title%");
+                progName = cleanFileName(progName.Replace("%program%", progInfo["Program"]).Replace("%date%", progInfo["Date"]).Replace("%title%", progInfo["Title"]));
                 if (Directory.Exists(setFolder))
                     progName = Path.Combine(setFolder, progName);
-                if (progname["Desc"] != null) saveDescription(progname["Desc"]);
+                if (progInfo["Desc"] != null) saveDescription(progInfo["Desc"]);
 
                 subName = "";
                 if (setSubtitles && searchSubFound)
@@ -619,10 +618,10 @@ namespace WELNERIX
                 }
                 textBox1.Text = textBox2.Text = "";
                 addLine(progName, progName);
-                if (progname["Desc"] != null)
+                if (progInfo["Desc"] != null)
                 {
                     addLine("", "");
-                    addLine(progname["Desc"], progname["Desc"]);
+                    addLine(progInfo["Desc"], progInfo["Desc"]);
                 }
                 #endregion
                 #region File downloading
@@ -706,19 +705,19 @@ namespace WELNERIX
 
                 pageDownloader.Headers.Add(HttpRequestHeader.ContentType, "text/html; charset=UTF-8");
                 pageDownloader.Headers.Add("user-agent", "Mozilla/5.0 (Linux; Android 4.0.4; Galaxy Nexus Build/IMM76B) AppleWebKit/535.19 (KHTML, like Gecko) Chrome/18.0.1025.133 Mobile Safari/535.19");
-                string pageAddress = pageDownloader.DownloadString(txtAddress.Text);
-                progname = GetLink.AreenaCurrentProgName(pageAddress);
+                string page = pageDownloader.DownloadString(txtAddress.Text);
+                progInfo = GetLink.AreenaCurrentProgName(page);
                 progName = setAreenaNameString;
-                if (progname["Title"] == null || progname["Title"] == "") progName = GetLink.RemoveTag(progName, "%title%");
-                progName = cleanFileName(progName.Replace("%program%", progname["Program"]).Replace("%date%", progname["Date"]).Replace("%title%", progname["Title"]));
+                if (progInfo["Title"] == null || progInfo["Title"] == "") progName = GetLink.RemoveTag(progName, "%title%");
+                progName = cleanFileName(progName.Replace("%program%", progInfo["Program"]).Replace("%date%", progInfo["Date"]).Replace("%title%", progInfo["Title"]));
                 if (Directory.Exists(setFolder))
                     progName = Path.Combine(setFolder, progName);
-                if (progname["Desc"] != null) saveDescription(progname["Desc"]);
+                if (progInfo["Desc"] != null) saveDescription(progInfo["Desc"]);
 
                 subName = "";
                 if (setSubtitles)
                 {  
-                    subName = GetLink.AreenaCurrentSubtitleFile(pageAddress);
+                    subName = GetLink.AreenaCurrentSubtitleFile(page);
                     if (setFinnishSubtitles)
                     {
                         if (subName.IndexOf("fin.srt") != -1 || subName.IndexOf("swe.srt") != -1)
@@ -737,10 +736,10 @@ namespace WELNERIX
 
                 textBox1.Text = textBox2.Text = "";
                 addLine(progName, progName);
-                if (progname["Desc"] != null)
+                if (progInfo["Desc"] != null)
                 {
                     addLine("", "");
-                    addLine(progname["Desc"], progname["Desc"]);
+                    addLine(progInfo["Desc"], progInfo["Desc"]);
                 }
                 #endregion
                 #region File downloading
@@ -885,11 +884,11 @@ namespace WELNERIX
             {
                 if (File.GetCreationTime(file) > searchBegin)
                 {
-                    Stream audioStream = File.Open(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                    StreamReader audioStreamReader = new StreamReader(audioStream);
-                    string data = audioStreamReader.ReadToEnd();
-                    audioStreamReader.Close();
-                    audioStream.Close();
+                    Stream cacheStream = File.Open(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                    StreamReader cacheReader = new StreamReader(cacheStream);
+                    string data = cacheReader.ReadToEnd();
+                    cacheReader.Close();
+                    cacheStream.Close();
                     if (data.IndexOf("<manifest xmlns=\"http://ns.adobe.com/f4m/1.0\" xmlns:akamai=\"uri:akamai.com/f4m/1.0\">") != -1 && !searchVideoFound)
                     {
                         searchVideoFile = file;
@@ -944,11 +943,11 @@ namespace WELNERIX
             {
                 if (File.GetCreationTime(file) > searchBegin)
                 {
-                    Stream audioStream = File.Open(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                    StreamReader audioStreamReader = new StreamReader(audioStream);
-                    string data = audioStreamReader.ReadToEnd();
-                    audioStreamReader.Close();
-                    audioStream.Close();
+                    Stream cacheStream = File.Open(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                    StreamReader cacheReader = new StreamReader(cacheStream);
+                    string data = cacheReader.ReadToEnd();
+                    cacheReader.Close();
+                    cacheStream.Close();
 
                     if (data.IndexOf("<manifest xmlns=\"http://ns.adobe.com/f4m/1.0\" xmlns:akamai=\"uri:akamai.com/f4m/1.0\">") != -1)
                     {
