@@ -151,10 +151,10 @@ namespace WELNERIX
         /// This is the constructor the program uses. The parameterless one leaves form1 null, so
         /// pressing OK on that instance would fail at form1.ReadConfig.
         /// </summary>
-        public Form3(Form1 temp)
+        public Form3(Form1 form1)
         {
             this.InitializeComponent();
-            this.form1 = temp;
+            this.form1 = form1;
             // The enable states are set once here from the designer defaults. readConfig then sets
             // the check boxes, and any change raises CheckedChanged, which runs these same state
             // methods again. That means the final enabled state always matches the loaded values.
@@ -286,7 +286,7 @@ namespace WELNERIX
             dialog.ShowNewFolderButton = true;
             // The result is not checked. Cancel leaves SelectedPath as it was preset, so txtFolder
             // ends up unchanged. An empty SelectedPath never overwrites the text box.
-            DialogResult result = dialog.ShowDialog();
+            dialog.ShowDialog();
             if (dialog.SelectedPath != "")
             {
                 this.txtFolder.Text = dialog.SelectedPath;
@@ -1293,36 +1293,22 @@ namespace WELNERIX
             this.labelPixels1.Size = new Size(0x21, 13);
             this.labelPixels1.TabIndex = 4;
             this.labelPixels1.Text = "pixels";
-            Point p = new Point(0x4e, 80);
-            this.numericFirefoxHeight.Location = p;
-            int[] bits = new int[] { 0x7d0, 0, 0, 0 };
-            Decimal num = new Decimal(bits);
-            this.numericFirefoxHeight.Maximum = num;
-            int[] numArray2 = new int[] { 200, 0, 0, 0 };
-            Decimal num2 = new Decimal(numArray2);
-            this.numericFirefoxHeight.Minimum = num2;
+            this.numericFirefoxHeight.Location = new Point(0x4e, 80);
+            this.numericFirefoxHeight.Maximum = 2000M;
+            this.numericFirefoxHeight.Minimum = 200M;
             this.numericFirefoxHeight.Name = "numericFirefoxHeight";
             this.numericFirefoxHeight.Size = new Size(0x33, 20);
             this.numericFirefoxHeight.TabIndex = 3;
             this.numericFirefoxHeight.TextAlign = HorizontalAlignment.Center;
-            int[] numArray3 = new int[] { 700, 0, 0, 0 };
-            Decimal num3 = new Decimal(numArray3);
-            this.numericFirefoxHeight.Value = num3;
-            p = new Point(0x4e, 0x36);
-            this.numericFirefoxWidth.Location = p;
-            int[] numArray4 = new int[] { 0x7d0, 0, 0, 0 };
-            Decimal num4 = new Decimal(numArray4);
-            this.numericFirefoxWidth.Maximum = num4;
-            int[] numArray5 = new int[] { 200, 0, 0, 0 };
-            Decimal num5 = new Decimal(numArray5);
-            this.numericFirefoxWidth.Minimum = num5;
+            this.numericFirefoxHeight.Value = 700M;
+            this.numericFirefoxWidth.Location = new Point(0x4e, 0x36);
+            this.numericFirefoxWidth.Maximum = 2000M;
+            this.numericFirefoxWidth.Minimum = 200M;
             this.numericFirefoxWidth.Name = "numericFirefoxWidth";
             this.numericFirefoxWidth.Size = new Size(0x33, 20);
             this.numericFirefoxWidth.TabIndex = 2;
             this.numericFirefoxWidth.TextAlign = HorizontalAlignment.Center;
-            int[] numArray6 = new int[] { 500, 0, 0, 0 };
-            Decimal num6 = new Decimal(numArray6);
-            this.numericFirefoxWidth.Value = num6;
+            this.numericFirefoxWidth.Value = 500M;
             this.labelHeight.AutoSize = true;
             this.labelHeight.Location = new Point(0x1f, 0x52);
             this.labelHeight.Name = "labelHeight";
@@ -1359,22 +1345,16 @@ namespace WELNERIX
             this.labelSeconds1.Size = new Size(0x2f, 13);
             this.labelSeconds1.TabIndex = 4;
             this.labelSeconds1.Text = "seconds";
-            Point point2 = new Point(0xf4, 0x37);
-            this.numericAreenaWaitSub.Location = point2;
-            int[] numArray7 = new int[] { 60, 0, 0, 0 };
-            Decimal num7 = new Decimal(numArray7);
-            this.numericAreenaWaitSub.Maximum = num7;
+            this.numericAreenaWaitSub.Location = new Point(0xf4, 0x37);
+            this.numericAreenaWaitSub.Maximum = 60M;
             this.numericAreenaWaitSub.Minimum = 1M;
             this.numericAreenaWaitSub.Name = "numericAreenaWaitSub";
             this.numericAreenaWaitSub.Size = new Size(0x33, 20);
             this.numericAreenaWaitSub.TabIndex = 3;
             this.numericAreenaWaitSub.TextAlign = HorizontalAlignment.Center;
             this.numericAreenaWaitSub.Value = 5M;
-            point2 = new Point(0xf4, 0x1d);
-            this.numericAreenaWaitVideo.Location = point2;
-            int[] numArray8 = new int[] { 60, 0, 0, 0 };
-            Decimal num8 = new Decimal(numArray8);
-            this.numericAreenaWaitVideo.Maximum = num8;
+            this.numericAreenaWaitVideo.Location = new Point(0xf4, 0x1d);
+            this.numericAreenaWaitVideo.Maximum = 60M;
             this.numericAreenaWaitVideo.Minimum = 1M;
             this.numericAreenaWaitVideo.Name = "numericAreenaWaitVideo";
             this.numericAreenaWaitVideo.Size = new Size(0x33, 20);
