@@ -343,11 +343,9 @@ namespace WELNERIX
                     #region Web page downloading and parsing
                     pageDownloader.Headers.Add(HttpRequestHeader.ContentType, "text/html; charset=UTF-8");
                     pageDownloader.Headers.Add("user-agent", "Mozilla/5.0 (Linux; Android 4.0.4; Galaxy Nexus Build/IMM76B) AppleWebKit/535.19 (KHTML, like Gecko) Chrome/18.0.1025.133 Mobile Safari/535.19");
-                    string page;
-                    page = pageDownloader.DownloadString(txtAddress.Text);
+                    string page = pageDownloader.DownloadString(txtAddress.Text);
                     link1 = GetLink.RuutuAddress1(page);
-                    string playlist;
-                    playlist = pageDownloader.DownloadString(link1);
+                    string playlist = pageDownloader.DownloadString(link1);
                     link2 = GetLink.RuutuAddress2(playlist, downloader);
                     progInfo = GetLink.RuutuProgName(page);
                     progName = setRuutuNameString;
@@ -376,10 +374,8 @@ namespace WELNERIX
                     addLine("Searching...", "Etsitään...");
                     #region Web page downloading and parsing
                     pageDownloader.Headers.Add("user-agent", "Mozilla/5.0 (Windows NT 6.1; WOW64; rv:33.0) Gecko/20100101 Firefox/33.0");
-                    string page;
-                    page = pageDownloader.DownloadString(txtAddress.Text);
-                    string progDesc;
-                    progDesc = GetLink.KatsomoProgDesc(page);
+                    string page = pageDownloader.DownloadString(txtAddress.Text);
+                    string progDesc = GetLink.KatsomoProgDesc(page);
                     pageDownloader.Headers.Add(HttpRequestHeader.ContentType, "text/html; charset=UTF-8");
                     pageDownloader.Headers.Add("user-agent", "Mozilla/5.0 (Linux; Android 4.0.4; Galaxy Nexus Build/IMM76B) AppleWebKit/535.19 (KHTML, like Gecko) Chrome/18.0.1025.133 Mobile Safari/535.19");
                     page = pageDownloader.DownloadString(txtAddress.Text);
@@ -586,8 +582,7 @@ namespace WELNERIX
 
                 pageDownloader.Headers.Add(HttpRequestHeader.ContentType, "text/html; charset=UTF-8");
                 pageDownloader.Headers.Add("user-agent", "Mozilla/5.0 (Linux; Android 4.0.4; Galaxy Nexus Build/IMM76B) AppleWebKit/535.19 (KHTML, like Gecko) Chrome/18.0.1025.133 Mobile Safari/535.19");
-                string page;
-                page = pageDownloader.DownloadString(txtAddress.Text);
+                string page = pageDownloader.DownloadString(txtAddress.Text);
                 progInfo = GetLink.AreenaProgName(page);
                 progName = setAreenaNameString;
                 if (progInfo["Title"] == null || progInfo["Title"] == "") progName = GetLink.RemoveTag(progName, "%title%");
