@@ -543,7 +543,7 @@ namespace WELNERIX
             this.numericAreenaWaitSub.BeginInit();
             this.numericAreenaWaitVideo.BeginInit();
             this.groupSubtitles.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.tabControl1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage2);
@@ -1459,22 +1459,22 @@ namespace WELNERIX
             this.menuItemDownload.Index = 4;
             this.menuItemDownload.Text = "Download video - %download% - (use in batch; this line downloads the video)";
             this.menuItemDownload.Click += new EventHandler(this.menuItemDownload_Click);
-            base.AutoScaleDimensions = new SizeF(6f, 13f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(598, 0x2b5);
-            base.Controls.Add(this.btnVariables);
-            base.Controls.Add(this.btnOk);
-            base.Controls.Add(this.btnCancel);
-            base.Controls.Add(this.tabControl1);
-            base.Icon = (Icon) manager.GetObject("$this.Icon");
-            base.MaximizeBox = false;
-            base.MaximumSize = new Size(0x392, 0x342);
-            base.MinimizeBox = false;
-            base.MinimumSize = new Size(614, 0x216);
-            base.Name = "Form3";
+            this.AutoScaleDimensions = new SizeF(6f, 13f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(598, 0x2b5);
+            this.Controls.Add(this.btnVariables);
+            this.Controls.Add(this.btnOk);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.tabControl1);
+            this.Icon = (Icon) manager.GetObject("$this.Icon");
+            this.MaximizeBox = false;
+            this.MaximumSize = new Size(0x392, 0x342);
+            this.MinimizeBox = false;
+            this.MinimumSize = new Size(614, 0x216);
+            this.Name = "Form3";
             this.ShowIcon = false;
-            base.ShowInTaskbar = false;
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Settings";
             this.tabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
@@ -1520,7 +1520,7 @@ namespace WELNERIX
             this.numericAreenaWaitVideo.EndInit();
             this.groupSubtitles.ResumeLayout(false);
             this.groupSubtitles.PerformLayout();
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         /// <summary>
